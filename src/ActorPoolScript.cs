@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class ActorPoolScript : MonoBehaviour
+{
+	public GameObject PrefabMaster;
+}

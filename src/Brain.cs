@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Brain : MonoBehaviour
+{
+	public NavManager NavManager;
+}

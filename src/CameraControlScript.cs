@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class CameraControlScript : MonoBehaviour
+{
+	public IsoCamera IsoCamera;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class DayNightUIScript : MonoBehaviour
+{
+	public DayNightChanger Listener;
+}

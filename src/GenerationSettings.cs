@@ -1,0 +1,8 @@
+using System;
+
+[Serializable]
+public class GenerationSettings
+{
+	public int MaxTreasurePerZone;
+	public float TreasureChancePerZone;
+}

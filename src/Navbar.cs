@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class Navbar : MonoBehaviour
+{
+	public void TurnOffImmediate()
+	{
+		gameObject.SetActive(false);
+	}
+}

@@ -1,0 +1,9 @@
+public class NullState : State
+{
+	public const string Id = "null";
+
+	public override string IdForCompare
+	{
+		get { return Id; }
+	}
+}

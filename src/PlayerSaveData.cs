@@ -1,0 +1,6 @@
+using System.Collections.Generic;
+
+public class PlayerSaveData
+{
+	public List<eUpgrade> Upgrades {get;set;}
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class ScreenCharacterSelect : MonoBehaviour
+{
+	public Transform BackingScenery;
+}

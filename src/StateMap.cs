@@ -1,0 +1,9 @@
+public class StateMap : State
+{
+	public const string Id = "map";
+
+	public override string IdForCompare
+	{
+		get { return Id; }
+	}
+}

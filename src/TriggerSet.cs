@@ -1,0 +1,9 @@
+public class TriggerSet
+{
+	private Navbar _navbar;
+
+	public TriggerSet(Navbar navbar)
+	{
+		_navbar = navbar;
+	}
+}
