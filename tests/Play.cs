@@ -10,7 +10,7 @@ using Xunit;
 /// </summary>
 static class Play
 {
-	public static MainScript Start(eStartUp startUp, string joystick = null, string keyboardSettings = null)
+	public static MainScript Start(eStartUp startUp, string joystick = null, string keyboardSettings = null, SystemLanguage systemLanguage = SystemLanguage.Unknown)
 	{
 		string folder = Directory.CreateTempSubdirectory().FullName;
 		if(keyboardSettings != null)
@@ -19,7 +19,7 @@ static class Play
 		}
 		Input.SetJoystickNames(joystick == null ? new string[0] : new[] { joystick });
 		Input.SetFrame(new KeyCode[0], new string[0], new Dictionary<string, float>());
-		Application.systemLanguage = SystemLanguage.Unknown;
+		Application.systemLanguage = systemLanguage;
 		Scene.Build(startUp, folder);
 		return MainScript.Main;
 	}
