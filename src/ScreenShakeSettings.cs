@@ -10,7 +10,7 @@ public class ScreenShakeSettings
 	public float SmashableDestroyIntensity = 0.2f;
 	public float SmashableDestroyDuration = 0.2f;
 	public float PlayerHitsEnemyIntensity = 0.1f;
-	public float PlayerHitsEnemyDuration = 0.1f;
+	public float PlayerHitsEnemyDuration = 0.15f;
 	public float PlayerDamagedIntensity = 0.3f;
 	public float PlayerDamagedDuration = 0.2f;
 	public float DoorOpenIntensity = 0.2f;
@@ -18,7 +18,7 @@ public class ScreenShakeSettings
 	public float ExplodeIntensity = 0.5f;
 	public float ExplodeDuration = 0.5f;
 	public float BulletIntensity = 0.1f;
-	public float BulletDuration = 0.1f;
+	public float BulletDuration = 0.15f;
 	public float DropBombIntensity = 0.4f;
 	public float DropBombDuration = 0.3f;
 }
