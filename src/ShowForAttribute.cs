@@ -7,8 +7,5 @@ public class ShowForAttribute : Attribute
 {
 	public ShowForAttribute(string user)
 	{
-		User = user;
 	}
-
-	public string User {get;set;}
 }
