@@ -53,7 +53,7 @@ public static class Scene
 
 		CrewStats crew = Make<CrewStats>("Crew", false);
 		crew.gameObject.AddComponent<Brain>();
-		crew.Avatars = new[] { new GameObject("SettlerAvatar"), new GameObject("WarriorAvatar") };
+		crew.Avatars = new[] { New("SettlerAvatar", true, crew.gameObject), New("WarriorAvatar", true, crew.gameObject) };
 		main.PrefabCrewMaster = crew.gameObject;
 		ActorPoolScript actorPool = Make<ActorPoolScript>("ActorPool");
 		actorPool.PrefabMaster = crew.gameObject;

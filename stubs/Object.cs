@@ -1,5 +1,7 @@
 // Stand-in for the engine's base object: names, copies, finds and destroys scene objects.
+using System;
 using System.Collections.Generic;
+using System.Reflection;
 
 namespace UnityEngine
 {
@@ -11,18 +13,68 @@ namespace UnityEngine
 
 		/// <summary>
 		/// Only GameObjects are copied: the copy is active, in the scene, and carries a field-for-field
-		/// copy of each component.
+		/// copy of each component and a copy of each child object, which keeps its own active state.
+		/// In the copies, fields that point at the original, its children or their components, or arrays
+		/// of those, point at the matching copies instead; copied arrays are new arrays.
 		/// </summary>
 		public static Object Instantiate(Object original)
 		{
-			GameObject source = (GameObject)original;
+			Dictionary<Object, Object> copies = new Dictionary<Object, Object>(ReferenceEqualityComparer.Instance);
+			GameObject copy = Copy((GameObject)original, copies);
+			foreach(Object made in copies.Values)
+			{
+				if(made is Component component)
+				{
+					PointAtCopies(component, copies);
+				}
+			}
+			return copy;
+		}
+
+		private static GameObject Copy(GameObject source, Dictionary<Object, Object> copies)
+		{
+			List<GameObject> children = GameObject._scene.FindAll(child => child.transform.parent == source.transform);
 			GameObject copy = new GameObject(source.name);
+			copies[source] = copy;
 			copy._components.Clear();
 			foreach(Component component in source._components)
 			{
-				copy.Attach(component.Copy());
+				Component made = component.Copy();
+				copies[component] = made;
+				copy.Attach(made);
+			}
+			foreach(GameObject child in children)
+			{
+				Copy(child, copies).SetActive(child.activeSelf);
 			}
 			return copy;
+		}
+
+		private static void PointAtCopies(Component component, Dictionary<Object, Object> copies)
+		{
+			for(Type type = component.GetType(); type != typeof(Object); type = type.BaseType)
+			{
+				foreach(FieldInfo field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+				{
+					object value = field.GetValue(component);
+					if(value is Object target && copies.TryGetValue(target, out Object made))
+					{
+						field.SetValue(component, made);
+					}
+					else if(value is Object[] array)
+					{
+						Object[] copied = (Object[])array.Clone();
+						for(int i = 0; i < copied.Length; i++)
+						{
+							if(copied[i] != null && copies.TryGetValue(copied[i], out made))
+							{
+								copied[i] = made;
+							}
+						}
+						field.SetValue(component, copied);
+					}
+				}
+			}
 		}
 
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)

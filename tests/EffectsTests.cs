@@ -69,6 +69,9 @@ public class EffectsTests
 		Assert.Equal(eCrewType.Warrior, stats.Archetype);
 		Assert.False(stats.Avatars[0].activeSelf);
 		Assert.True(stats.Avatars[1].activeSelf && crew.activeSelf);
+		CrewStats settler = main.CreateCrew(eCrewType.Settler, parent, "Crew 3", Vector3.zero).GetComponent<CrewStats>();
+		Assert.True(settler.Avatars[0].activeSelf && !settler.Avatars[1].activeSelf && stats.Avatars[1].activeSelf);
+		Assert.NotSame(stats.Avatars[0], settler.Avatars[0]);
 		Assert.Null(main.CreateActor(main.PrefabCrewMaster, null, "Crew 2", Vector3.zero).transform.parent);
 
 		main.EjectResource(eResource.Tablet, new Vector3(4f, 0f, 4f));
