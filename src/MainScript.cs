@@ -1104,7 +1104,7 @@ public class MainScript : MonoBehaviour
 		
 		Main.JourneyData.Position = 0;	// Trick it to get an increment when creating the loader.
 		Main.JourneyData.Zone = zone;
-		Main.JourneyData.Position = 0;
+		Main.JourneyData.Position = stage - 1;
 		StateGenerate generate = new StateGenerate(this);
 		
 		States.Push(Main.PlayState);
