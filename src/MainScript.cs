@@ -929,16 +929,16 @@ public class MainScript : MonoBehaviour
 	/// </summary>
 	bool InVaultOnMainMenu()
 	{
-		var t = _states.Top.IdForCompare == "menu_vault";
+		var inVault = _states.Top.IdForCompare == "menu_vault";
 		
-		if(t == false)
+		if(inVault == false)
 		{
 			return false;
 		}
 		
-		StateMenuVault s = _states.Top as StateMenuVault;
+		StateMenuVault vault = _states.Top as StateMenuVault;
 		
-		return s.WasOpenedFromStartScreen;
+		return vault.WasOpenedFromStartScreen;
 	}
 	
 	private bool _preventPause = false;
@@ -990,10 +990,10 @@ public class MainScript : MonoBehaviour
 		float force = 20f;
 		
 		Vector3 dir = SimpleResource.CalcEjectDir(position, 0.5f);
-		GameObject temp = (Pool.Resource(resource, position)).gameObject;
-		temp.GetComponent<SimpleResource>().ResourceType = resource;
+		GameObject resourceObject = Pool.Resource(resource, position).gameObject;
+		resourceObject.GetComponent<SimpleResource>().ResourceType = resource;
 
-		Rigidbody rb = temp.GetComponent<Rigidbody>();
+		Rigidbody rb = resourceObject.GetComponent<Rigidbody>();
 
         rb.AddForce(dir * force);
 	}
@@ -1300,7 +1300,7 @@ public class MainScript : MonoBehaviour
 		}
 	}
 	
-	public float HackSprizeSize
+	public float HackSpriteSize
 	{
 		get
 		{
