@@ -78,13 +78,13 @@ public class SchemeKeyboard
 			// they had before the call.
 			try {
 				var text = File.ReadAllText (path);
-				TextReader read = new StringReader(text);
+				TextReader reader = new StringReader(text);
 
-				var desc = new Deserializer ();
+				var deserializer = new Deserializer ();
 
 				// The deserializer is built with default settings, so YAML keys must match the
 				// property names exactly, e.g. "interact" or "spin_attack_alt".
-				KeyboardSettingsInFileMac inputFile = desc.Deserialize<KeyboardSettingsInFileMac> (read);
+				KeyboardSettingsInFileMac inputFile = deserializer.Deserialize<KeyboardSettingsInFileMac> (reader);
 
 				ApplySettings (inputFile);
 			}
